@@ -30,9 +30,7 @@ namespace example
             PlaceHolderData["ServiceName"] = szServiceName;
             long lInstance = 1001;
 
-            CPD cpd = new CPD();
-            cpd.szServiceName = szServiceName;
-            IServiceCallOut callOut = cpd;
+            IServiceCallOut callOut = new CPD { szServiceName = szServiceName };
 
             Report("ProcessService_Start", callOut.ProcessService_Start(szServiceName, szInMtd, szSessionToken, ref szOutMtd));
             Report("ProcessService_After_Service_Pre_Process", callOut.ProcessService_After_Service_Pre_Process(szServiceName, szInMtd, szSessionToken, ref szOutMtd));
